@@ -13,15 +13,15 @@ namespace Obremex.Download
         {
             // Marked as a system template rather than one defined by the user.
             this.Type = TemplateType.System;
-            this.Name = Resource1.ZmnxzTemplate_Name;
+            this.Name = Resources.ZmnxzTemplate_Name;
             // Number is a fixed identifier for this built-in template and should not change.
             this.Number = "10003";
-            this.Domain = Resource1.ZmnxzTemplate_Domain;
+            this.Domain = Resources.ZmnxzTemplate_Domain;
             this.CharSet = "";
-            this.Remark = Resource1.ZmnxzTemplate_Remark;
-            this.UserInputText = Resource1.ZmnxzTemplate_UserInputText;
+            this.Remark = Resources.ZmnxzTemplate_Remark;
+            this.UserInputText = Resources.ZmnxzTemplate_UserInputText;
             this.UserInputTip = "";
-            this.ButtonShowName = Resource1.ZmnxzTemplate_ButtonShowName;
+            this.ButtonShowName = Resources.ZmnxzTemplate_ButtonShowName;
             this.HelpUrl = "";
             this.SettingShowName = "";
             // Lets this site run several download tasks at once.

@@ -53,5 +53,60 @@ namespace Obremex.Download.Properties
                 resourceCulture = value;
             }
         }
+
+        /// <summary>
+        /// 啄木鸟模板名称
+        /// </summary>
+        internal static string ZmnxzTemplate_Name
+        {
+            get
+            {
+                return ResourceManager.GetString("ZmnxzTemplate_Name", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        /// 啄木鸟模板域名
+        /// </summary>
+        internal static string ZmnxzTemplate_Domain
+        {
+            get
+            {
+                return ResourceManager.GetString("ZmnxzTemplate_Domain", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        /// 啄木鸟模板备注
+        /// </summary>
+        internal static string ZmnxzTemplate_Remark
+        {
+            get
+            {
+                return ResourceManager.GetString("ZmnxzTemplate_Remark", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        /// 啄木鸟输入框提示文字
+        /// </summary>
+        internal static string ZmnxzTemplate_UserInputText
+        {
+            get
+            {
+                return ResourceManager.GetString("ZmnxzTemplate_UserInputText", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        /// 啄木鸟按钮显示名称
+        /// </summary>
+        internal static string ZmnxzTemplate_ButtonShowName
+        {
+            get
+            {
+                return ResourceManager.GetString("ZmnxzTemplate_ButtonShowName", resourceCulture);
+            }
+        }
     }
 }
