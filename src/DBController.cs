@@ -61,11 +61,11 @@ namespace Obremex.Download
 
            //创建设置表。
            string sql =String.Format( @"create table {0} (
-                                          id int primary key,
-                                          groupCode varchar(256),
-                                          key varchar(256),
-                                          value varchar(256),
-                                          remark varchar(256)
+                                          Id integer primary key,
+                                          GroupCode varchar(256),
+                                          Key varchar(256),
+                                          Value varchar(256),
+                                          Remark varchar(256)
                                           )",Model.Setting.TableName);
            // Results of these statements are discarded because executeNonQuery reports false for
            // DDL even on success.
@@ -73,37 +73,29 @@ namespace Obremex.Download
 
           //创建请求历史。
            sql = String.Format(@"create table {0} (
-                                          id int primary key,
-                                          url varchar(256),
-                                          request_url varchar(256),
-                                          name varchar(256),
-                                          create_date datetime,
-                                          extra varchar(256)
+                                          Id integer primary key,
+                                          SiteNumber varchar(256),
+                                          SiteName varchar(256),
+                                          Url varchar(256),
+                                          Time datetime
                                           )", Model.RequestHistory.TableName);
            SqlLiteHelper.Instance.executeNonQuery(sql);
 
            //保存历史。
            sql = String.Format(@"create table {0} (
-                                          id int primary key,
-                                          web_site varchar(256),
-                                          url varchar(256),
-                                          save_path varchar(256),
-                                          file_name varchar(256),
-                                          create_date datetime
+                                          id integer primary key,
+                                          folder varchar(256),
+                                          time datetime
                                           )", Model.SaveHistory.TableName);
            SqlLiteHelper.Instance.executeNonQuery(sql);
 
            //收藏表。
            sql = String.Format(@"create table {0} (
-                                          id int primary key,
-                                          folder_name varchar(256),
-                                          title varchar(256),
-                                          url varchar(256),
-                                          is_special int(4),
-                                          page_url text,
-                                          images text,
-                                          comment text,
-                                          tags text
+                                          Id integer primary key,
+                                          SiteNumber varchar(256),
+                                          Name varchar(256),
+                                          Url varchar(256),
+                                          Remark varchar(256)
                                           )", Model.Favorite.TableName);
            SqlLiteHelper.Instance.executeNonQuery(sql);
 

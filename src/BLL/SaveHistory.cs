@@ -17,7 +17,7 @@ namespace Obremex.Download.BLL
             // its first save time.
             if (SqlLiteHelper.Instance.hasRecord(sql))
                 return true;
-            sql = string.Format("Insert Into {0} ('folder','time') values('{1}','{2}')", Model.SaveHistory.TableName, folder, DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
+            sql = string.Format("Insert Into {0} ('folder','time') values('{1}','{2}')", Model.SaveHistory.TableName, folder, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             return SqlLiteHelper.Instance.executeNonQuery(sql);
         }
 
