@@ -18,10 +18,8 @@ namespace Obremex.CommonLib.IO
         /// </summary>
         public static void createFolder(string folder)
         {
-            if (!System.IO.Directory.Exists(folder))
-            {
-                System.IO.Directory.CreateDirectory(folder);
-            }
+            // CreateDirectory does nothing where the folder already exists.
+            System.IO.Directory.CreateDirectory(folder);
         }
     }
 }
