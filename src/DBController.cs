@@ -67,8 +67,7 @@ namespace Obremex.Download
                                           Value varchar(256),
                                           Remark varchar(256)
                                           )",Model.Setting.TableName);
-           // Results of these statements are discarded because executeNonQuery reports false for
-           // DDL even on success.
+           // Results of these statements are discarded.
            SqlLiteHelper.Instance.executeNonQuery(sql);
 
           //创建请求历史。

@@ -91,9 +91,10 @@ namespace Obremex.CommonLib
             try
             {
                 SQLiteCommand cmd = new SQLiteCommand(sql, this._conn);
-                // ExecuteNonQuery returns the affected row count, so a CREATE TABLE that succeeds
-                // still yields false here; callers cannot use the result to detect success.
-                return cmd.ExecuteNonQuery() > 0;
+                // Success whatever the affected row count, so a CREATE TABLE or an update that
+                // matches no row is true; only a failure ends in the catch.
+                cmd.ExecuteNonQuery();
+                return true;
             }
             catch (Exception ee)
             {
@@ -106,10 +107,12 @@ namespace Obremex.CommonLib
         {
             try
             {
-                SQLiteCommand cmd = new SQLiteCommand(sql, this._conn);
-                SQLiteDataReader reader = cmd.ExecuteReader();
-                // True when the first row exists; the reader is left open.
-                return reader.Read();
+                using (SQLiteCommand cmd = new SQLiteCommand(sql, this._conn))
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
+                {
+                    // True when the first row exists.
+                    return reader.Read();
+                }
             }
             catch (Exception ee)
             {
@@ -123,10 +126,10 @@ namespace Obremex.CommonLib
             List<Hashtable> result = new List<Hashtable>();
             try
             {
-                var command = new SQLiteCommand(sql, this._conn);
                 // A failure partway through still returns the rows collected so far rather than an
                 // empty list.
-                SQLiteDataReader reader = command.ExecuteReader();
+                using (var command = new SQLiteCommand(sql, this._conn))
+                using (SQLiteDataReader reader = command.ExecuteReader())
                 while (reader.Read())
                 {
                     var tb = new Hashtable();
